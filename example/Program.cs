@@ -18,10 +18,10 @@ namespace Novelty.Example
             switch (args[0])
             {
                 case "event":
-                    EntityControl<EventTypeInfo> et = CommonDatabaseOperation<EventTypeInfo>.Instance.GetEntityControl("SystemDatabase");
-                    if (et.GetEntity(int.Parse(args[1])) == null)
+                    EntityControl<EventTypeInfo> eventTypeControl = CommonDatabaseOperation<EventTypeInfo>.Instance.GetEntityControl("SystemDatabase");
+                    if (eventTypeControl.GetEntity(int.Parse(args[1])) == null)
                     {
-                        et.AddEntity(new EventTypeInfo(int.Parse(args[1]), 0, args[2], args[3]));
+                        eventTypeControl.AddEntity(new EventTypeInfo(int.Parse(args[1]), 0, args[2], args[3]));
                     }
                     break;
                 case "record":

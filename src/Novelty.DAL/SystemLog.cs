@@ -23,15 +23,15 @@ namespace Novelty.DAL
         {
             try
             {
-                EntityControl<EventTypeInfo> et = CommonDatabaseOperation<EventTypeInfo>.Instance.GetEntityControl("SystemDatabase");
-                EventTypeInfo evnetTypeInfo = et.GetEntity(eventId);
+                EntityControl<EventTypeInfo> eventTypeControl = CommonDatabaseOperation<EventTypeInfo>.Instance.GetEntityControl("SystemDatabase");
+                EventTypeInfo eventTypeInfo = eventTypeControl.GetEntity(eventId);
 
                 SystemLogInfo log = new SystemLogInfo();
                 log.OperationTime = DateTime.Now;
                 log.Description = description;
                 log.IPAddress = clientAddress;
                 log.UserSerial = userSerial;
-                log.EventType = evnetTypeInfo;
+                log.EventType = eventTypeInfo;
                 entityControl.AddEntity(log);
             }
             catch (Exception)
