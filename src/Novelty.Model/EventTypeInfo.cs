@@ -140,9 +140,7 @@ namespace Novelty.Model
 		/// <returns></returns>
 		public override int GetHashCode()
 		{
-			int result = 100;
-			result = 100 * _eventId.GetHashCode();
-			return result;
+			return 100 * _eventId.GetHashCode();
 		}
 		
 		#endregion

@@ -155,9 +155,7 @@ namespace Novelty.Model
 		/// <returns></returns>
 		public override int GetHashCode()
 		{
-			int result = 100;
-			result = 100 * _systemLogId.GetHashCode();
-			return result;
+			return 100 * _systemLogId.GetHashCode();
 		}
 		
 		#endregion
