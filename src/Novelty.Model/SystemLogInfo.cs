@@ -8,7 +8,7 @@ namespace Novelty.Model
 	/// </summary>
 	public class SystemLogInfo : System.IComparable
 	{
-		#region Defult ( Empty ) Class Constructor
+		#region Default ( Empty ) Class Constructor
 		
 		public SystemLogInfo()
 		{
